@@ -185,9 +185,9 @@ namespace QT_Controller
                 DvcQTA.DeviceSettings = Setting;
 
                 QTAK.StageSpeed[] actSpeed = new QTAK.StageSpeed[3] { new QTAK.StageSpeed(), new QTAK.StageSpeed(), new QTAK.StageSpeed() };
-                actSpeed[0].Minimum = 500;
-                actSpeed[0].Maximum = 3000;
-                actSpeed[0].WaitTime = 100;
+                actSpeed[0].Minimum = int.Parse(data[1, 10]);
+                actSpeed[0].Maximum = int.Parse(data[1, 11]);
+                actSpeed[0].WaitTime = int.Parse(data[1, 12]);
                 actSpeed[1].Minimum = int.Parse(data[1, 13]);
                 actSpeed[1].Maximum = int.Parse(data[1, 14]);
                 actSpeed[1].WaitTime = int.Parse(data[1, 15]);
