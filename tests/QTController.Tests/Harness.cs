@@ -55,6 +55,7 @@ namespace QTController.Tests
             root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
         public static void Click(Control root, string text) => Do(() =>
         {
+            (root as WeifenLuo.WinFormsUI.Docking.DockContent)?.Activate();   // タブを選んでから押す
             Control c = All(root).First(x => x.Text == text && (x is Button || x is RadioButton));
             if (c is Button b) b.PerformClick(); else ((RadioButton)c).PerformClick();
         });
