@@ -1,5 +1,5 @@
-// 3軸精密ステージコントローラ(実機)の代役。実機は作り直さない。標準入力のコマンド行に
-// DESIGN.md の通信仕様どおり標準出力で応答するだけの簡易スタンドインである。
+// 3軸精密ステージコントローラ(装置)のスタンドイン。標準入力のコマンド行に、QTAK と同じ
+// 通信仕様で標準出力から応答する。三軸は設定速度で時間とともに動く(±50,000パルス)。
 // Stand-in for the three-axis stage controller (the device itself is not rebuilt).
 using System;
 using System.Diagnostics;
