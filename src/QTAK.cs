@@ -170,7 +170,7 @@ namespace QT_Controller
             string cmd = MoveSetting.MovePattern == PATTERN.ABSOLUTE ? "AGO:" : "MGO:";
             return Command(cmd + Each(Axis, i => ToPulse(mm[i], StageResolutionSetting[i].PicthStg).ToString()));
         }
-        public static int ToPulse(double mm, PITCH_MODE Pitch) =>
+        private static int ToPulse(double mm, PITCH_MODE Pitch) =>
             (int)Math.Round(mm * 1000.0 / (Pitch == PITCH_MODE.FULL ? 2.0 : 1.0));
 
         /// <summary>

@@ -9,7 +9,6 @@ namespace QTController.Tests
 {
     public class DeviceTests
     {
-        static Color Lamp(App app, string name) => Ui.Get(() => app.Ctl<ToolStripStatusLabel>(name).BackColor);
         static bool Enabled(App app, string item) => Ui.Get(() => app.Ctl<ToolStripMenuItem>(item).Enabled);
 
         [Fact]
@@ -24,16 +23,16 @@ namespace QTController.Tests
                 Assert.Equal("0", Ui.Get(() => app.Ctl<ToolStripStatusLabel>("StatusToolStripStatusLabel").Text));
                 Assert.Equal("+00000000K,+00000000K,+00000000K", app.Text("textBox1"));
                 Assert.Equal(new[] { 0, 0, 0 }, new[] { app.Pulse(0), app.Pulse(1), app.Pulse(2) });
-                Assert.Equal(Color.Lime, Lamp(app, "I3_3"));
-                Assert.Equal(Color.LightGray, Lamp(app, "I3_2"));
+                Assert.Equal(Color.Lime, app.Lamp("I3_3"));
+                Assert.Equal(Color.LightGray, app.Lamp("I3_2"));
 
                 Ui.Do(() => app.Dvc.Command_MovePulseAndGo(QTAK.AXIS.CH1, 300, 0, 0));
-                Ui.Until(() => Lamp(app, "I1_2") == Color.Lime && Lamp(app, "I1_3") == Color.LightGray, what: "センサ表示の更新");
+                Ui.Until(() => app.Lamp("I1_2") == Color.Lime && app.Lamp("I1_3") == Color.LightGray, what: "センサ表示の更新");
 
                 app.Menu("クローズ");
                 Ui.Until(() => !app.Dvc.IsInit);
                 Assert.True(Enabled(app, "DeviceOpenToolStripMenuItem"));
-                Assert.Equal(Color.LightGray, Lamp(app, "I1_2"));
+                Assert.Equal(Color.LightGray, app.Lamp("I1_2"));
                 Assert.Equal("", app.Text("textBox1") + app.Text("textBox2"));
             }
         }

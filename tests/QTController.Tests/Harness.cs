@@ -49,8 +49,6 @@ namespace QTController.Tests
             Until(() => (f = Application.OpenForms.OfType<T>().LastOrDefault(match ?? (_ => true))) != null, what: typeof(T).Name);
             return f;
         }
-        public static T Find<T>(Control root, string text) where T : Control =>
-            Get(() => All(root).OfType<T>().First(c => c.Text == text));
         public static System.Collections.Generic.IEnumerable<Control> All(Control root) =>
             root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
         public static void Click(Control root, string text) => Do(() =>
@@ -62,6 +60,8 @@ namespace QTController.Tests
         /// <summary>ボタンを押す/離す (マウス操作)</summary>
         public static void Mouse(Control c, bool down) => Do(() => c.GetType().GetMethod(down ? "OnMouseDown" : "OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance)
             .Invoke(c, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) }));
+        /// <summary>ボタンをms間押し続けて離す</summary>
+        public static void Hold(Control button, int ms) { Mouse(button, true); Thread.Sleep(ms); Mouse(button, false); }
         public static T Field<T>(object o, string name) =>
             (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
     }
@@ -111,6 +111,7 @@ namespace QTController.Tests
         }
         public QTAK Dvc => Ui.Field<QTAK>(Form, "DvcQTA");
         public T Ctl<T>(string name) => Ui.Field<T>(Form, name);
+        public System.Drawing.Color Lamp(string name) => Ui.Get(() => Ctl<ToolStripStatusLabel>(name).BackColor);
         public string Text(string box) => Ui.Get(() => Ctl<TextBox>(box).Text);
         public int Pulse(int axis) => int.Parse(Text("textBox" + (axis + 2)));
         /// <summary>メニュー項目をクリック (モーダルダイアログが開いても戻る)</summary>

@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using QT_Controller;
 using Xunit;
@@ -28,9 +27,7 @@ namespace QTController.Tests
                     Ui.Click(dlg, "OK");
                     Ui.Until(() => !dlg.Visible);
                     var pad = app.Ctl<Wd_ControllPad>("WdCtrlPad");
-                    Ui.Mouse(Ui.Field<Button>(pad, "XpButton"), true);
-                    Thread.Sleep(500);
-                    Ui.Mouse(Ui.Field<Button>(pad, "XpButton"), false);
+                    Ui.Hold(Ui.Field<Button>(pad, "XpButton"), 500);
                     Ui.Until(() => !app.Dvc.IsBusy);
                     Assert.InRange(app.Pulse(0), 800, 1600);
                 }

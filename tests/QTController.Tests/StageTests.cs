@@ -11,7 +11,6 @@ namespace QTController.Tests
     public class StageTests
     {
         static Button Btn(Control w, string name) => Ui.Field<Button>(w, name);
-        static void Hold(Control button, int ms) { Ui.Mouse(button, true); Thread.Sleep(ms); Ui.Mouse(button, false); }
         static void Idle(App app) => Ui.Until(() => !app.Dvc.IsBusy, what: "移動終了");
         static int DevicePulse(App app, int axis) => Ui.Get(() => { app.Dvc.Command_GetStatusAxis(out bool _); return app.Dvc.StagePositions[axis].Pulse; });
         static void MoveTo(Wd_ControllDirectory w, int axis, string mm, string pattern)
@@ -29,7 +28,7 @@ namespace QTController.Tests
             {
                 app.Connect();
                 var pad = app.Ctl<Wd_ControllPad>("WdCtrlPad");
-                Hold(Btn(pad, "XpButton"), 600);
+                Ui.Hold(Btn(pad, "XpButton"), 600);
                 Idle(app);
                 int p = app.Pulse(0);
                 Assert.InRange(p, 400, 1100);
@@ -50,7 +49,7 @@ namespace QTController.Tests
                 Ui.Mouse(Btn(pad, "XmButton"), true);
                 Ui.Until(() => app.Text("textBox2") == "-50000", what: "限界");
                 Ui.Mouse(Btn(pad, "XmButton"), false);
-                Ui.Until(() => app.Ctl<ToolStripStatusLabel>("I1_1").BackColor == Color.Lime, what: "逆限界ランプ");
+                Ui.Until(() => app.Lamp("I1_1") == Color.Lime, what: "逆限界ランプ");
             }
         }
 
@@ -62,7 +61,7 @@ namespace QTController.Tests
             {
                 app.Connect();
                 var pad = app.Ctl<Wd_ControllPad>("WdCtrlPad");
-                Hold(Btn(pad, "XpYmButton"), 500);
+                Ui.Hold(Btn(pad, "XpYmButton"), 500);
                 Idle(app);
                 Assert.True(app.Pulse(0) > 100 && app.Pulse(1) < -100);
                 Assert.InRange(app.Pulse(0) + app.Pulse(1), -30, 30);
@@ -71,7 +70,7 @@ namespace QTController.Tests
                 Idle(app);
                 Assert.Equal(0, app.Pulse(1));
                 Assert.NotEqual(0, app.Pulse(0));
-                Ui.Until(() => app.Ctl<ToolStripStatusLabel>("I2_3").BackColor == Color.Lime, what: "原点ランプ");
+                Ui.Until(() => app.Lamp("I2_3") == Color.Lime, what: "原点ランプ");
             }
         }
 
