@@ -590,7 +590,7 @@ namespace QT_Controller
                         // ステージ設定情報取得
                         ER = DvcQTA.Command_GetMachineInformation();
                         // A return of -13 is turned into ArgumentOutOfRangeException so that its
-                        // handler shows the port-settings message. IsInit stays false.
+                        // handler shows the port-settings message. IsInit stays false and the port is closed below.
                         if (ER == -13) throw new ArgumentOutOfRangeException();
                         // 速度設定
                         DvcQTA.Command_SetStageSpeed(Axis);
@@ -627,7 +627,9 @@ namespace QT_Controller
                 catch (InvalidOperationException) { MessageBox.Show("現在のインスタンス上の指定されたポートが既に開いています。", "InvalidOperationException", MessageBoxButtons.OK, MessageBoxIcon.Error); }
                 catch (Exception) { MessageBox.Show("このインスタンスは1つ以上のプロパティが無効です。" + Environment.NewLine
                                                                     + "例)パリティやデータビットが有効値ではない。ボーレートが異なっているなど。", "ArgumentOutOfRangeException", MessageBoxButtons.OK, MessageBoxIcon.Error); }
-                // Runs after any handled exception too, so the wait cursor never stays on.
+                // Runs after any handled exception too, so the wait cursor never stays on
+                // and a port that opened without completing the sequence is not left open.
+                if (DvcQTA.IsInit == false) { DvcQTA.CloseSerialConnection(); }
                 Cursor.Current = oldCursor;
             }
         }

@@ -48,6 +48,7 @@ namespace QTController.Tests
                 app.Menu("オープン");
                 Form box = Ui.Open<Form>(f => f.Text == caption);
                 Ui.Do(() => box.Close());
+                Ui.Until(() => !(Ui.Field<System.IO.Ports.SerialPort>(app.Dvc, "Port")?.IsOpen ?? false), what: "ポートを閉じる");
                 Assert.False(app.Dvc.IsInit);
                 Assert.True(Enabled(app, "DeviceOpenToolStripMenuItem"));
             }
