@@ -76,7 +76,6 @@ namespace QT_Controller
         /// </summary>
         public int OpenSerialConnection()
         {
-            CloseSerialConnection();
             DeviceSetting s = DeviceSettings;
             Port = new SerialPort(s.PortName, s.BaudRate, s.ParityBit, s.DataBits, s.StopBit)
             {
