@@ -339,12 +339,12 @@ namespace QT_Controller
                 if (IsHigh)
                 {
                     // High speed sends ±0xFFFFFF pulses (16,777,215) as a far-off target, so the
-                    // stage keeps moving until a stop command or a limit. A Direction value of 0
-                    // gives the negative sign. The same value fills all three channel slots.
+                    // stage keeps moving until a stop command or a limit. CCW gives the
+                    // negative sign. The same value fills all three channel slots.
                     ER = DvcQTA.Command_MovePulseAndGo(Axis,
-                                                       ((int)Direction == 0 ? -0xFFFFFF : 0xFFFFFF),
-                                                       ((int)Direction == 0 ? -0xFFFFFF : 0xFFFFFF),
-                                                       ((int)Direction == 0 ? -0xFFFFFF : 0xFFFFFF));
+                                                       (Direction == QTAK.DIRECTION.CCW ? -0xFFFFFF : 0xFFFFFF),
+                                                       (Direction == QTAK.DIRECTION.CCW ? -0xFFFFFF : 0xFFFFFF),
+                                                       (Direction == QTAK.DIRECTION.CCW ? -0xFFFFFF : 0xFFFFFF));
                 }
                 else
                 {
@@ -394,8 +394,8 @@ namespace QT_Controller
                 {
                     // Only the first two slots carry a target. The third gets 0 pulses.
                     ER = DvcQTA.Command_MovePulseAndGo(QTAK.AXIS.CH1CH2,
-                                                       ((int)Direction1 == 0 ? -0xFFFFFF : 0xFFFFFF),
-                                                       ((int)Direction2 == 0 ? -0xFFFFFF : 0xFFFFFF), 0);
+                                                       (Direction1 == QTAK.DIRECTION.CCW ? -0xFFFFFF : 0xFFFFFF),
+                                                       (Direction2 == QTAK.DIRECTION.CCW ? -0xFFFFFF : 0xFFFFFF), 0);
                 }
                 else
                 {
@@ -589,9 +589,9 @@ namespace QT_Controller
                         DvcQTA.Command_SetCommandResponse(QTAK.RESPONSE_MODE.ENABLE);
                         // ステージ設定情報取得
                         ER = DvcQTA.Command_GetMachineInformation();
-                        // A return of -13 is turned into ArgumentOutOfRangeException so that its
+                        // No answer (ERR_TIMEOUT) is turned into ArgumentOutOfRangeException so that its
                         // handler shows the port-settings message. IsInit stays false and the port is closed below.
-                        if (ER == -13) throw new ArgumentOutOfRangeException();
+                        if (ER == QTAK.ERR_TIMEOUT) throw new ArgumentOutOfRangeException();
                         // 速度設定
                         DvcQTA.Command_SetStageSpeed(Axis);
                         // 分解能設定
