@@ -654,8 +654,7 @@ namespace QT_Controller
             dlg.IsInit = DvcQTA.IsInit;
             if (dlg.ShowDialog() == DialogResult.OK)
             {
-                QTAK.DeviceSetting NewSetting = dlg.DeviceSettings;
-                DvcQTA.DeviceSettings = NewSetting;
+                DvcQTA.DeviceSettings = dlg.DeviceSettings;
             }
         }
 
