@@ -664,16 +664,16 @@ namespace QT_Controller
         private void ShowHelpToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // マニュアルファイル
-            string mathPath = System.IO.Path.Combine(System.IO.Directory.GetCurrentDirectory(), "QTController.chm");
+            string manualPath = System.IO.Path.Combine(System.IO.Directory.GetCurrentDirectory(), "QTController.chm");
 
             // ファイルが存在している場合は表示
-            if (System.IO.File.Exists(mathPath))
+            if (System.IO.File.Exists(manualPath))
             {
                 // The help file is looked up in the current working directory. Process.Start opens
                 // it through the shell with the program associated with .chm.
                 System.Diagnostics.ProcessStartInfo psi = new System.Diagnostics.ProcessStartInfo
                 {
-                    FileName = mathPath
+                    FileName = manualPath
                 };
                 System.Diagnostics.Process.Start(psi);
             }
