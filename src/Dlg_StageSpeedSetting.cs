@@ -31,7 +31,7 @@ namespace QT_Controller
                 }
                 Pitch[i] = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 96, Dock = DockStyle.Fill };
                 Pitch[i].Items.AddRange(new object[] { "FULL(2um)", "HALF(1um)" });
-                Pitch[i].SelectedIndex = DvcQTA.StageResolutionSetting[i].PicthStg == QTAK.PITCH_MODE.HALF ? 1 : 0;
+                Pitch[i].SelectedIndex = DvcQTA.StageResolutionSetting[i].PitchStg == QTAK.PITCH_MODE.HALF ? 1 : 0;
                 tableLayoutPanel1.Controls.Add(Pitch[i], 4, i + 1);
             }
         }
@@ -49,7 +49,7 @@ namespace QT_Controller
                     Maximum = (int)Speed[i, 1].Value,
                     WaitTime = (int)Speed[i, 2].Value,
                 };
-                DvcQTA.StageResolutionSetting[i] = new QTAK.StageResolution { PicthStg = (QTAK.PITCH_MODE)Pitch[i].SelectedIndex };
+                DvcQTA.StageResolutionSetting[i] = new QTAK.StageResolution { PitchStg = (QTAK.PITCH_MODE)Pitch[i].SelectedIndex };
             }
             if (DvcQTA.IsInit)
             {

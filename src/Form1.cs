@@ -141,9 +141,9 @@ namespace QT_Controller
                 data[1, 16] = DvcQTA.StageSpeedSetting[2].Minimum.ToString();
                 data[1, 17] = DvcQTA.StageSpeedSetting[2].Maximum.ToString();
                 data[1, 18] = DvcQTA.StageSpeedSetting[2].WaitTime.ToString();
-                data[1, 19] = ((int)DvcQTA.StageResolutionSetting[0].PicthStg).ToString();
-                data[1, 20] = ((int)DvcQTA.StageResolutionSetting[1].PicthStg).ToString();
-                data[1, 21] = ((int)DvcQTA.StageResolutionSetting[2].PicthStg).ToString();
+                data[1, 19] = ((int)DvcQTA.StageResolutionSetting[0].PitchStg).ToString();
+                data[1, 20] = ((int)DvcQTA.StageResolutionSetting[1].PitchStg).ToString();
+                data[1, 21] = ((int)DvcQTA.StageResolutionSetting[2].PitchStg).ToString();
                 data[1, 22] = ((int)DvcQTA.MoveSetting.MovePattern).ToString();
                 // EnableAxis is stored as 1, 2 or 3. Any other value leaves the cell empty, and
                 // int.Parse in LoadParameter fails on that cell.
@@ -197,9 +197,9 @@ namespace QT_Controller
                 DvcQTA.StageSpeedSetting = actSpeed;
 
                 QTAK.StageResolution[] actResolution = new QTAK.StageResolution[3] { new QTAK.StageResolution(), new QTAK.StageResolution(), new QTAK.StageResolution() };
-                actResolution[0].PicthStg = (QTAK.PITCH_MODE)int.Parse(data[1, 19]);
-                actResolution[1].PicthStg = (QTAK.PITCH_MODE)int.Parse(data[1, 20]);
-                actResolution[2].PicthStg = (QTAK.PITCH_MODE)int.Parse(data[1, 21]);
+                actResolution[0].PitchStg = (QTAK.PITCH_MODE)int.Parse(data[1, 19]);
+                actResolution[1].PitchStg = (QTAK.PITCH_MODE)int.Parse(data[1, 20]);
+                actResolution[2].PitchStg = (QTAK.PITCH_MODE)int.Parse(data[1, 21]);
                 DvcQTA.StageResolutionSetting = actResolution;
 
                 QTAK.StageMoveSetting MoveSetting = new QTAK.StageMoveSetting();

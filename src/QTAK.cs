@@ -43,7 +43,7 @@ namespace QT_Controller
             public int Maximum = 3000;  // 最大速度(pps)
             public int WaitTime = 100;  // 加減速時間(msec)
         }
-        public class StageResolution { public PITCH_MODE PicthStg = PITCH_MODE.FULL; }
+        public class StageResolution { public PITCH_MODE PitchStg = PITCH_MODE.FULL; }
         public class StageMoveSetting { public PATTERN MovePattern = PATTERN.ABSOLUTE; }
         public class StagePosition { public int Pulse; }
         public class SensorStatus { public bool IsOrigin, IsNotOrigin, LimitNegative, LimitPositive; }
@@ -146,7 +146,7 @@ namespace QT_Controller
         public int Command_GetMachineInformation() => Query("?:INFO", true, out string _);
         public int Command_SetStageSpeed(AXIS Axis) => Command("D:" + Each(Axis, i =>
             StageSpeedSetting[i].Minimum + "P" + StageSpeedSetting[i].Maximum + "P" + StageSpeedSetting[i].WaitTime));
-        public int Command_SetPitchSetting(AXIS Axis) => Command("S:" + Each(Axis, i => ((int)StageResolutionSetting[i].PicthStg).ToString()));
+        public int Command_SetPitchSetting(AXIS Axis) => Command("S:" + Each(Axis, i => ((int)StageResolutionSetting[i].PitchStg).ToString()));
         public int Command_MoveToOrigin(AXIS Axis) => Command("H:" + Each(Axis, i => string.Empty));
         public int Command_MovePulseAndGo(AXIS Axis, int Pulse1, int Pulse2, int Pulse3)
         {
@@ -167,7 +167,7 @@ namespace QT_Controller
         {
             double[] mm = { Position1, Position2, Position3 };
             string cmd = MoveSetting.MovePattern == PATTERN.ABSOLUTE ? "AGO:" : "MGO:";
-            return Command(cmd + Each(Axis, i => ToPulse(mm[i], StageResolutionSetting[i].PicthStg).ToString()));
+            return Command(cmd + Each(Axis, i => ToPulse(mm[i], StageResolutionSetting[i].PitchStg).ToString()));
         }
         private static int ToPulse(double mm, PITCH_MODE Pitch) =>
             (int)Math.Round(mm * 1000.0 / (Pitch == PITCH_MODE.FULL ? 2.0 : 1.0));
