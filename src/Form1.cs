@@ -462,7 +462,7 @@ namespace QT_Controller
                 bool IsAbort = false;
                
                 // ダイレクト移動開始
-                ER = DvcQTA.Command_MoveStargePositionAndGoEx(Axis, TargetPosition, TargetPosition, TargetPosition);
+                ER = DvcQTA.Command_MoveStagePositionAndGoEx(Axis, TargetPosition, TargetPosition, TargetPosition);
 
                 // ステージ状態取得処理
                 while (!IsEnd && !IsAbort)

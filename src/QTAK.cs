@@ -163,7 +163,7 @@ namespace QT_Controller
         /// <summary>
         /// mm指定移動: 分解能(FULL:2um/pulse、HALF:1um/pulse)でパルスに換算し、絶対(AGO)か相対(MGO)で移動
         /// </summary>
-        public int Command_MoveStargePositionAndGoEx(AXIS Axis, double Position1, double Position2, double Position3)
+        public int Command_MoveStagePositionAndGoEx(AXIS Axis, double Position1, double Position2, double Position3)
         {
             double[] mm = { Position1, Position2, Position3 };
             string cmd = MoveSetting.MovePattern == PATTERN.ABSOLUTE ? "AGO:" : "MGO:";
