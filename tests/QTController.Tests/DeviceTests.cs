@@ -66,11 +66,13 @@ namespace QTController.Tests
                     var dlg = Ui.Open<Dlg_DeviceSetting>();
                     Ui.Do(() => Ui.Field<ComboBox>(dlg, "PortComboBox").Text = dev.Port);
                     Ui.Click(dlg, "キャンセル");
+                    Ui.Until(() => !dlg.Visible, what: "キャンセル");
                     Assert.Equal("/dev/ttyUSB0", app.Dvc.DeviceSettings.PortName);
                     app.Menu("設定");
                     dlg = Ui.Open<Dlg_DeviceSetting>(f => f.Visible);
                     Ui.Do(() => Ui.Field<ComboBox>(dlg, "PortComboBox").Text = dev.Port);
                     Ui.Click(dlg, "OK");
+                    Ui.Until(() => app.Dvc.DeviceSettings.PortName == dev.Port, what: "設定の反映");
                     app.Connect();
                 }
                 Assert.Equal(dev.Port, File.ReadAllLines(path)[2].Split(',')[1]);

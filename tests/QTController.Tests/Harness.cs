@@ -74,6 +74,7 @@ namespace QTController.Tests
         public Device(string exec = null)
         {
             exec = exec ?? "mono " + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "StageController.exe");
+            Ui.Do(() => { });   // UIスレッド(X接続)を先に用意する: socat起動の直後に初期化すると止まることがある
             Socat = Process.Start(new ProcessStartInfo("socat", $"PTY,link={Port},raw,echo=0 EXEC:\"{exec}\"") { UseShellExecute = false });
             Ui.Until(() => File.Exists(Port), what: Port);
         }
