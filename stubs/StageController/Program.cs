@@ -36,7 +36,6 @@ static class Program
     static void Stop(Axis a) { a.Position = Math.Truncate(Pos(a)); a.Moving = false; }
     static long Pulse(Axis a) { return (long)Math.Truncate(Pos(a)); }
     static Axis AxisOf(string s) { return axes[s[0] - 'A']; }
-    static MatchCollection Matches(string s, string item) { return Regex.Matches(s, item); }
 
     static void Main()
     {
@@ -93,12 +92,12 @@ static class Program
         {
             if (Regex.IsMatch(c, @"^D:([ABC]\d{1,6}P\d{1,6}P\d{1,6})+$"))
             {
-                foreach (Match m in Matches(c, @"([ABC])(\d+)P(\d+)P(\d+)"))
+                foreach (Match m in Regex.Matches(c, @"([ABC])(\d+)P(\d+)P(\d+)"))
                 {
                     int mn = int.Parse(m.Groups[2].Value), mx = int.Parse(m.Groups[3].Value);
                     if (mn < 1 || mx < mn) return false;
                 }
-                foreach (Match m in Matches(c, @"([ABC])(\d+)P(\d+)"))
+                foreach (Match m in Regex.Matches(c, @"([ABC])(\d+)P(\d+)"))
                 { Axis a = AxisOf(m.Groups[1].Value); a.Min = int.Parse(m.Groups[2].Value); a.Max = int.Parse(m.Groups[3].Value); }
                 return true;
             }
@@ -107,13 +106,13 @@ static class Program
             { foreach (char n in c.Substring(2)) { Axis a = AxisOf(n + ""); Go(a, 0, a.Max); } return true; }
             if (Regex.IsMatch(c, @"^[MA]GO:([ABC][+-]?\d{1,9})+$"))
             {
-                foreach (Match m in Matches(c.Substring(4), @"([ABC])([+-]?\d+)"))
+                foreach (Match m in Regex.Matches(c.Substring(4), @"([ABC])([+-]?\d+)"))
                 { Axis a = AxisOf(m.Groups[1].Value); long v = long.Parse(m.Groups[2].Value); Go(a, c[0] == 'M' ? Pulse(a) + v : v, a.Max); }
                 return true;
             }
             if (Regex.IsMatch(c, @"^J:([ABC][+-])+$"))
             {
-                foreach (Match m in Matches(c, @"([ABC])([+-])")) { Axis a = AxisOf(m.Groups[1].Value); Go(a, m.Groups[2].Value == "+" ? LIM : -LIM, a.Min); }
+                foreach (Match m in Regex.Matches(c, @"([ABC])([+-])")) { Axis a = AxisOf(m.Groups[1].Value); Go(a, m.Groups[2].Value == "+" ? LIM : -LIM, a.Min); }
                 return true;
             }
             if (Regex.IsMatch(c, @"^L:[ABC]*$"))
